@@ -42,7 +42,7 @@ namespace Jalmetec.Hwapi
 		public static global::Jalmetec.Hwapi.CanSocket.CanInterface CanAllInterfaces {
 			get {
 				if (CAN_ALL_INTERFACES_jfieldId == IntPtr.Zero)
-					CAN_ALL_INTERFACES_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "CAN_ALL_INTERFACES", "Lbct/hwapi/CanSocket$CanInterface;");
+					CAN_ALL_INTERFACES_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "CAN_ALL_INTERFACES", "Ljalmetec/hwapi/CanSocket$CanInterface;");
 				// Only the field ID is cached. The static field itself is read from Java on every
 				// access, and each read yields a new local reference.
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, CAN_ALL_INTERFACES_jfieldId);
@@ -79,7 +79,7 @@ namespace Jalmetec.Hwapi
 		static IntPtr CAN_MTU_jfieldId;
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket']/constructor[@name='CanSocket' and count(parameter)=1 and parameter[1][@type='jalmetec.hwapi.CanSocket.Mode']]"
-		[Register (".ctor", "(Lbct/hwapi/CanSocket$Mode;)V", "")]
+		[Register (".ctor", "(Ljalmetec/hwapi/CanSocket$Mode;)V", "")]
 		public unsafe CanSocket (global::Jalmetec.Hwapi.CanSocket.Mode p0)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
@@ -89,7 +89,7 @@ namespace Jalmetec.Hwapi
 			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
-			const string __id = "(Lbct/hwapi/CanSocket$Mode;)V";
+			const string __id = "(Ljalmetec/hwapi/CanSocket$Mode;)V";
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			// For a derived managed type, the Java object is created from that type, using the
@@ -105,7 +105,7 @@ namespace Jalmetec.Hwapi
 			// The method ID is looked up once and kept in a static. Two threads racing here both
 			// store the same ID, so the race is harmless.
 			if (id_ctor_Lbct_hwapi_CanSocket_Mode_ == IntPtr.Zero)
-				id_ctor_Lbct_hwapi_CanSocket_Mode_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lbct/hwapi/CanSocket$Mode;)V");
+				id_ctor_Lbct_hwapi_CanSocket_Mode_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/CanSocket$Mode;)V");
 			// SetHandle runs between the two steps so the wrapper is registered as the peer of the
 			// new Java object before the Java constructor body runs. Any callback from that
 			// constructor can then find this managed object.
@@ -166,11 +166,11 @@ namespace Jalmetec.Hwapi
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket']/method[@name='bind' and count(parameter)=1 and parameter[1][@type='jalmetec.hwapi.CanSocket.CanInterface']]"
-		[Register ("bind", "(Lbct/hwapi/CanSocket$CanInterface;)V", "")]
+		[Register ("bind", "(Ljalmetec/hwapi/CanSocket$CanInterface;)V", "")]
 		public unsafe void Bind (global::Jalmetec.Hwapi.CanSocket.CanInterface p0)
 		{
 			if (id_bind_Lbct_hwapi_CanSocket_CanInterface_ == IntPtr.Zero)
-				id_bind_Lbct_hwapi_CanSocket_CanInterface_ = JNIEnv.GetMethodID (class_ref, "bind", "(Lbct/hwapi/CanSocket$CanInterface;)V");
+				id_bind_Lbct_hwapi_CanSocket_CanInterface_ = JNIEnv.GetMethodID (class_ref, "bind", "(Ljalmetec/hwapi/CanSocket$CanInterface;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			// The interface object is passed through as given. Any check on it happens on the Java
@@ -217,11 +217,11 @@ namespace Jalmetec.Hwapi
 		static IntPtr id_getMtu_Ljava_lang_String_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket']/method[@name='recv' and count(parameter)=0]"
-		[Register ("recv", "()Lbct/hwapi/CanSocket$CanFrame;", "")]
+		[Register ("recv", "()Ljalmetec/hwapi/CanSocket$CanFrame;", "")]
 		public global::Jalmetec.Hwapi.CanSocket.CanFrame Recv ()
 		{
 			if (id_recv == IntPtr.Zero)
-				id_recv = JNIEnv.GetMethodID (class_ref, "recv", "()Lbct/hwapi/CanSocket$CanFrame;");
+				id_recv = JNIEnv.GetMethodID (class_ref, "recv", "()Ljalmetec/hwapi/CanSocket$CanFrame;");
 			// The returned local reference is owned by the wrapper created below.
 			IntPtr __ret = JNIEnv.CallObjectMethod  (Handle, id_recv);
 			return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.CanSocket.CanFrame> (__ret, JniHandleOwnership.TransferLocalRef);
@@ -230,11 +230,11 @@ namespace Jalmetec.Hwapi
 		static IntPtr id_recv;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket']/method[@name='send' and count(parameter)=1 and parameter[1][@type='jalmetec.hwapi.CanSocket.CanFrame']]"
-		[Register ("send", "(Lbct/hwapi/CanSocket$CanFrame;)I", "")]
+		[Register ("send", "(Ljalmetec/hwapi/CanSocket$CanFrame;)I", "")]
 		public unsafe int Send (global::Jalmetec.Hwapi.CanSocket.CanFrame p0)
 		{
 			if (id_send_Lbct_hwapi_CanSocket_CanFrame_ == IntPtr.Zero)
-				id_send_Lbct_hwapi_CanSocket_CanFrame_ = JNIEnv.GetMethodID (class_ref, "send", "(Lbct/hwapi/CanSocket$CanFrame;)I");
+				id_send_Lbct_hwapi_CanSocket_CanFrame_ = JNIEnv.GetMethodID (class_ref, "send", "(Ljalmetec/hwapi/CanSocket$CanFrame;)I");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			// The int result comes straight from the Java send method and is not interpreted here.
@@ -270,7 +270,7 @@ namespace Jalmetec.Hwapi
 			internal CanFrame (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanFrame']/constructor[@name='CanSocket.CanFrame' and count(parameter)=3 and parameter[1][@type='jalmetec.hwapi.CanSocket.CanInterface'] and parameter[2][@type='jalmetec.hwapi.CanSocket.CanId'] and parameter[3][@type='byte[]']]"
-			[Register (".ctor", "(Lbct/hwapi/CanSocket$CanInterface;Lbct/hwapi/CanSocket$CanId;[B)V", "")]
+			[Register (".ctor", "(Ljalmetec/hwapi/CanSocket$CanInterface;Ljalmetec/hwapi/CanSocket$CanId;[B)V", "")]
 			public unsafe CanFrame (global::Jalmetec.Hwapi.CanSocket.CanInterface p0, global::Jalmetec.Hwapi.CanSocket.CanId p1, byte[] p2)
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
@@ -283,7 +283,7 @@ namespace Jalmetec.Hwapi
 				// finally block, so it is still valid while the Java constructor reads it.
 				IntPtr native_p2 = JNIEnv.NewArray (p2);
 				try {
-					const string __id = "(Lbct/hwapi/CanSocket$CanInterface;Lbct/hwapi/CanSocket$CanId;[B)V";
+					const string __id = "(Ljalmetec/hwapi/CanSocket$CanInterface;Ljalmetec/hwapi/CanSocket$CanId;[B)V";
 					JValue* __args = stackalloc JValue [3];
 					__args [0] = new JValue (p0);
 					__args [1] = new JValue (p1);
@@ -297,7 +297,7 @@ namespace Jalmetec.Hwapi
 					}
 
 					if (id_ctor_Lbct_hwapi_CanSocket_CanInterface_Lbct_hwapi_CanSocket_CanId_arrayB == IntPtr.Zero)
-						id_ctor_Lbct_hwapi_CanSocket_CanInterface_Lbct_hwapi_CanSocket_CanId_arrayB = JNIEnv.GetMethodID (class_ref, "<init>", "(Lbct/hwapi/CanSocket$CanInterface;Lbct/hwapi/CanSocket$CanId;[B)V");
+						id_ctor_Lbct_hwapi_CanSocket_CanInterface_Lbct_hwapi_CanSocket_CanId_arrayB = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/CanSocket$CanInterface;Ljalmetec/hwapi/CanSocket$CanId;[B)V");
 					SetHandle (
 							JNIEnv.StartCreateInstance (class_ref, id_ctor_Lbct_hwapi_CanSocket_CanInterface_Lbct_hwapi_CanSocket_CanId_arrayB, __args),
 							JniHandleOwnership.TransferLocalRef);
@@ -317,10 +317,10 @@ namespace Jalmetec.Hwapi
 
 			public global::Jalmetec.Hwapi.CanSocket.CanId CanId {
 				// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanFrame']/method[@name='getCanId' and count(parameter)=0]"
-				[Register ("getCanId", "()Lbct/hwapi/CanSocket$CanId;", "GetGetCanIdHandler")]
+				[Register ("getCanId", "()Ljalmetec/hwapi/CanSocket$CanId;", "GetGetCanIdHandler")]
 				get {
 					if (id_getCanId == IntPtr.Zero)
-						id_getCanId = JNIEnv.GetMethodID (class_ref, "getCanId", "()Lbct/hwapi/CanSocket$CanId;");
+						id_getCanId = JNIEnv.GetMethodID (class_ref, "getCanId", "()Ljalmetec/hwapi/CanSocket$CanId;");
 					IntPtr __ret = JNIEnv.CallObjectMethod (Handle, id_getCanId);
 					// Each read asks Java for the identifier and wraps the returned reference.
 					return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.CanSocket.CanId> (__ret, JniHandleOwnership.TransferLocalRef);
@@ -329,10 +329,10 @@ namespace Jalmetec.Hwapi
 			static IntPtr id_getCanId;
 			public global::Jalmetec.Hwapi.CanSocket.CanInterface CanInterfacae {
 				// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanFrame']/method[@name='getCanInterfacae' and count(parameter)=0]"
-				[Register ("getCanInterfacae", "()Lbct/hwapi/CanSocket$CanInterface;", "GetGetCanInterfacaeHandler")]
+				[Register ("getCanInterfacae", "()Ljalmetec/hwapi/CanSocket$CanInterface;", "GetGetCanInterfacaeHandler")]
 				get {
 					if (id_getCanInterfacae == IntPtr.Zero)
-						id_getCanInterfacae = JNIEnv.GetMethodID (class_ref, "getCanInterfacae", "()Lbct/hwapi/CanSocket$CanInterface;");
+						id_getCanInterfacae = JNIEnv.GetMethodID (class_ref, "getCanInterfacae", "()Ljalmetec/hwapi/CanSocket$CanInterface;");
 					IntPtr __ret = JNIEnv.CallObjectMethod (Handle, id_getCanInterfacae);
 					// Each read asks Java for the interface and wraps the returned reference.
 					return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.CanSocket.CanInterface> (__ret, JniHandleOwnership.TransferLocalRef);
@@ -474,11 +474,11 @@ namespace Jalmetec.Hwapi
 			static IntPtr id_isSetRTR;
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanId']/method[@name='clearEFFSFF' and count(parameter)=0]"
-			[Register ("clearEFFSFF", "()Lbct/hwapi/CanSocket$CanId;", "")]
+			[Register ("clearEFFSFF", "()Ljalmetec/hwapi/CanSocket$CanId;", "")]
 			public global::Jalmetec.Hwapi.CanSocket.CanId ClearEFFSFF ()
 			{
 				if (id_clearEFFSFF == IntPtr.Zero)
-					id_clearEFFSFF = JNIEnv.GetMethodID (class_ref, "clearEFFSFF", "()Lbct/hwapi/CanSocket$CanId;");
+					id_clearEFFSFF = JNIEnv.GetMethodID (class_ref, "clearEFFSFF", "()Ljalmetec/hwapi/CanSocket$CanId;");
 				// The result is a CanId returned by Java, so flag changes can be written as a
 				// chain of calls.
 				IntPtr __ret = JNIEnv.CallObjectMethod  (Handle, id_clearEFFSFF);
@@ -488,11 +488,11 @@ namespace Jalmetec.Hwapi
 			static IntPtr id_clearEFFSFF;
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanId']/method[@name='clearERR' and count(parameter)=0]"
-			[Register ("clearERR", "()Lbct/hwapi/CanSocket$CanId;", "")]
+			[Register ("clearERR", "()Ljalmetec/hwapi/CanSocket$CanId;", "")]
 			public global::Jalmetec.Hwapi.CanSocket.CanId ClearERR ()
 			{
 				if (id_clearERR == IntPtr.Zero)
-					id_clearERR = JNIEnv.GetMethodID (class_ref, "clearERR", "()Lbct/hwapi/CanSocket$CanId;");
+					id_clearERR = JNIEnv.GetMethodID (class_ref, "clearERR", "()Ljalmetec/hwapi/CanSocket$CanId;");
 				IntPtr __ret = JNIEnv.CallObjectMethod  (Handle, id_clearERR);
 				return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.CanSocket.CanId> (__ret, JniHandleOwnership.TransferLocalRef);
 			}
@@ -500,11 +500,11 @@ namespace Jalmetec.Hwapi
 			static IntPtr id_clearERR;
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanId']/method[@name='clearRTR' and count(parameter)=0]"
-			[Register ("clearRTR", "()Lbct/hwapi/CanSocket$CanId;", "")]
+			[Register ("clearRTR", "()Ljalmetec/hwapi/CanSocket$CanId;", "")]
 			public global::Jalmetec.Hwapi.CanSocket.CanId ClearRTR ()
 			{
 				if (id_clearRTR == IntPtr.Zero)
-					id_clearRTR = JNIEnv.GetMethodID (class_ref, "clearRTR", "()Lbct/hwapi/CanSocket$CanId;");
+					id_clearRTR = JNIEnv.GetMethodID (class_ref, "clearRTR", "()Ljalmetec/hwapi/CanSocket$CanId;");
 				IntPtr __ret = JNIEnv.CallObjectMethod  (Handle, id_clearRTR);
 				return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.CanSocket.CanId> (__ret, JniHandleOwnership.TransferLocalRef);
 			}
@@ -512,11 +512,11 @@ namespace Jalmetec.Hwapi
 			static IntPtr id_clearRTR;
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanId']/method[@name='setEFFSFF' and count(parameter)=0]"
-			[Register ("setEFFSFF", "()Lbct/hwapi/CanSocket$CanId;", "")]
+			[Register ("setEFFSFF", "()Ljalmetec/hwapi/CanSocket$CanId;", "")]
 			public global::Jalmetec.Hwapi.CanSocket.CanId SetEFFSFF ()
 			{
 				if (id_setEFFSFF == IntPtr.Zero)
-					id_setEFFSFF = JNIEnv.GetMethodID (class_ref, "setEFFSFF", "()Lbct/hwapi/CanSocket$CanId;");
+					id_setEFFSFF = JNIEnv.GetMethodID (class_ref, "setEFFSFF", "()Ljalmetec/hwapi/CanSocket$CanId;");
 				// The result is a CanId returned by Java, so flag changes can be written as a
 				// chain of calls.
 				IntPtr __ret = JNIEnv.CallObjectMethod  (Handle, id_setEFFSFF);
@@ -526,11 +526,11 @@ namespace Jalmetec.Hwapi
 			static IntPtr id_setEFFSFF;
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanId']/method[@name='setERR' and count(parameter)=0]"
-			[Register ("setERR", "()Lbct/hwapi/CanSocket$CanId;", "")]
+			[Register ("setERR", "()Ljalmetec/hwapi/CanSocket$CanId;", "")]
 			public global::Jalmetec.Hwapi.CanSocket.CanId SetERR ()
 			{
 				if (id_setERR == IntPtr.Zero)
-					id_setERR = JNIEnv.GetMethodID (class_ref, "setERR", "()Lbct/hwapi/CanSocket$CanId;");
+					id_setERR = JNIEnv.GetMethodID (class_ref, "setERR", "()Ljalmetec/hwapi/CanSocket$CanId;");
 				IntPtr __ret = JNIEnv.CallObjectMethod  (Handle, id_setERR);
 				return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.CanSocket.CanId> (__ret, JniHandleOwnership.TransferLocalRef);
 			}
@@ -538,11 +538,11 @@ namespace Jalmetec.Hwapi
 			static IntPtr id_setERR;
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanId']/method[@name='setRTR' and count(parameter)=0]"
-			[Register ("setRTR", "()Lbct/hwapi/CanSocket$CanId;", "")]
+			[Register ("setRTR", "()Ljalmetec/hwapi/CanSocket$CanId;", "")]
 			public global::Jalmetec.Hwapi.CanSocket.CanId SetRTR ()
 			{
 				if (id_setRTR == IntPtr.Zero)
-					id_setRTR = JNIEnv.GetMethodID (class_ref, "setRTR", "()Lbct/hwapi/CanSocket$CanId;");
+					id_setRTR = JNIEnv.GetMethodID (class_ref, "setRTR", "()Ljalmetec/hwapi/CanSocket$CanId;");
 				IntPtr __ret = JNIEnv.CallObjectMethod  (Handle, id_setRTR);
 				return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.CanSocket.CanId> (__ret, JniHandleOwnership.TransferLocalRef);
 			}
@@ -558,7 +558,7 @@ namespace Jalmetec.Hwapi
 				public static global::Jalmetec.Hwapi.CanSocket.CanId.StatusBits Effsff {
 					get {
 						if (EFFSFF_jfieldId == IntPtr.Zero)
-							EFFSFF_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "EFFSFF", "Lbct/hwapi/CanSocket$CanId$StatusBits;");
+							EFFSFF_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "EFFSFF", "Ljalmetec/hwapi/CanSocket$CanId$StatusBits;");
 						// Each access reads the Java enum constant again and wraps the resulting
 						// local reference.
 						IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, EFFSFF_jfieldId);
@@ -572,7 +572,7 @@ namespace Jalmetec.Hwapi
 				public static global::Jalmetec.Hwapi.CanSocket.CanId.StatusBits Err {
 					get {
 						if (ERR_jfieldId == IntPtr.Zero)
-							ERR_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ERR", "Lbct/hwapi/CanSocket$CanId$StatusBits;");
+							ERR_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ERR", "Ljalmetec/hwapi/CanSocket$CanId$StatusBits;");
 						IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, ERR_jfieldId);
 						return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.CanSocket.CanId.StatusBits> (__ret, JniHandleOwnership.TransferLocalRef);
 					}
@@ -584,7 +584,7 @@ namespace Jalmetec.Hwapi
 				public static global::Jalmetec.Hwapi.CanSocket.CanId.StatusBits Rtr {
 					get {
 						if (RTR_jfieldId == IntPtr.Zero)
-							RTR_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "RTR", "Lbct/hwapi/CanSocket$CanId$StatusBits;");
+							RTR_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "RTR", "Ljalmetec/hwapi/CanSocket$CanId$StatusBits;");
 						IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, RTR_jfieldId);
 						return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.CanSocket.CanId.StatusBits> (__ret, JniHandleOwnership.TransferLocalRef);
 					}
@@ -613,11 +613,11 @@ namespace Jalmetec.Hwapi
 				internal StatusBits (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanId.StatusBits']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-				[Register ("valueOf", "(Ljava/lang/String;)Lbct/hwapi/CanSocket$CanId$StatusBits;", "")]
+				[Register ("valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/CanSocket$CanId$StatusBits;", "")]
 				public static unsafe global::Jalmetec.Hwapi.CanSocket.CanId.StatusBits ValueOf (string p0)
 				{
 					if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-						id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lbct/hwapi/CanSocket$CanId$StatusBits;");
+						id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/CanSocket$CanId$StatusBits;");
 					IntPtr native_p0 = JNIEnv.NewString (p0);
 					try {
 						JValue* __args = stackalloc JValue [1];
@@ -636,11 +636,11 @@ namespace Jalmetec.Hwapi
 				static IntPtr id_valueOf_Ljava_lang_String_;
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanId.StatusBits']/method[@name='values' and count(parameter)=0]"
-				[Register ("values", "()[Lbct/hwapi/CanSocket$CanId$StatusBits;", "")]
+				[Register ("values", "()[Ljalmetec/hwapi/CanSocket$CanId$StatusBits;", "")]
 				public static global::Jalmetec.Hwapi.CanSocket.CanId.StatusBits[] Values ()
 				{
 					if (id_values == IntPtr.Zero)
-						id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lbct/hwapi/CanSocket$CanId$StatusBits;");
+						id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Ljalmetec/hwapi/CanSocket$CanId$StatusBits;");
 					// Java's values() builds a new array on each call. It is converted here into a
 					// managed array of wrappers.
 					return (global::Jalmetec.Hwapi.CanSocket.CanId.StatusBits[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (global::Jalmetec.Hwapi.CanSocket.CanId.StatusBits));
@@ -676,7 +676,7 @@ namespace Jalmetec.Hwapi
 			internal CanInterface (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanInterface']/constructor[@name='CanSocket.CanInterface' and count(parameter)=2 and parameter[1][@type='jalmetec.hwapi.CanSocket'] and parameter[2][@type='java.lang.String']]"
-			[Register (".ctor", "(Lbct/hwapi/CanSocket;Ljava/lang/String;)V", "")]
+			[Register (".ctor", "(Ljalmetec/hwapi/CanSocket;Ljava/lang/String;)V", "")]
 			public unsafe CanInterface (global::Jalmetec.Hwapi.CanSocket p0, string p1)
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
@@ -687,7 +687,7 @@ namespace Jalmetec.Hwapi
 				// finally block.
 				IntPtr native_p1 = JNIEnv.NewString (p1);
 				try {
-					const string __id = "(Lbct/hwapi/CanSocket;Ljava/lang/String;)V";
+					const string __id = "(Ljalmetec/hwapi/CanSocket;Ljava/lang/String;)V";
 					JValue* __args = stackalloc JValue [2];
 					// The socket wrapper is passed as a Java object reference. The Java
 					// constructor receives both the socket and the name.
@@ -702,7 +702,7 @@ namespace Jalmetec.Hwapi
 					}
 
 					if (id_ctor_Lbct_hwapi_CanSocket_Ljava_lang_String_ == IntPtr.Zero)
-						id_ctor_Lbct_hwapi_CanSocket_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lbct/hwapi/CanSocket;Ljava/lang/String;)V");
+						id_ctor_Lbct_hwapi_CanSocket_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/CanSocket;Ljava/lang/String;)V");
 					SetHandle (
 							JNIEnv.StartCreateInstance (class_ref, id_ctor_Lbct_hwapi_CanSocket_Ljava_lang_String_, __args),
 							JniHandleOwnership.TransferLocalRef);
@@ -741,13 +741,13 @@ namespace Jalmetec.Hwapi
 			static IntPtr id_getInterfaceIndex;
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanInterface']/method[@name='resolveIfName' and count(parameter)=1 and parameter[1][@type='jalmetec.hwapi.CanSocket']]"
-			[Register ("resolveIfName", "(Lbct/hwapi/CanSocket;)Ljava/lang/String;", "")]
+			[Register ("resolveIfName", "(Ljalmetec/hwapi/CanSocket;)Ljava/lang/String;", "")]
 			public unsafe string ResolveIfName (global::Jalmetec.Hwapi.CanSocket p0)
 			{
 				// The socket is passed to Java on every call. The name is not cached on the
 				// managed side.
 				if (id_resolveIfName_Lbct_hwapi_CanSocket_ == IntPtr.Zero)
-					id_resolveIfName_Lbct_hwapi_CanSocket_ = JNIEnv.GetMethodID (class_ref, "resolveIfName", "(Lbct/hwapi/CanSocket;)Ljava/lang/String;");
+					id_resolveIfName_Lbct_hwapi_CanSocket_ = JNIEnv.GetMethodID (class_ref, "resolveIfName", "(Ljalmetec/hwapi/CanSocket;)Ljava/lang/String;");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
 				string __ret = JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_resolveIfName_Lbct_hwapi_CanSocket_, __args), JniHandleOwnership.TransferLocalRef);
@@ -766,7 +766,7 @@ namespace Jalmetec.Hwapi
 			public static global::Jalmetec.Hwapi.CanSocket.Mode Bcm {
 				get {
 					if (BCM_jfieldId == IntPtr.Zero)
-						BCM_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "BCM", "Lbct/hwapi/CanSocket$Mode;");
+						BCM_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "BCM", "Ljalmetec/hwapi/CanSocket$Mode;");
 					// Each access reads the Java enum constant again and wraps the resulting local
 					// reference.
 					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, BCM_jfieldId);
@@ -780,7 +780,7 @@ namespace Jalmetec.Hwapi
 			public static global::Jalmetec.Hwapi.CanSocket.Mode Raw {
 				get {
 					if (RAW_jfieldId == IntPtr.Zero)
-						RAW_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "RAW", "Lbct/hwapi/CanSocket$Mode;");
+						RAW_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "RAW", "Ljalmetec/hwapi/CanSocket$Mode;");
 					// Each access reads the Java enum constant again and wraps the resulting local
 					// reference.
 					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, RAW_jfieldId);
@@ -811,11 +811,11 @@ namespace Jalmetec.Hwapi
 			internal Mode (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.Mode']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[Register ("valueOf", "(Ljava/lang/String;)Lbct/hwapi/CanSocket$Mode;", "")]
+			[Register ("valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/CanSocket$Mode;", "")]
 			public static unsafe global::Jalmetec.Hwapi.CanSocket.Mode ValueOf (string p0)
 			{
 				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lbct/hwapi/CanSocket$Mode;");
+					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/CanSocket$Mode;");
 				IntPtr native_p0 = JNIEnv.NewString (p0);
 				try {
 					JValue* __args = stackalloc JValue [1];
@@ -834,11 +834,11 @@ namespace Jalmetec.Hwapi
 			static IntPtr id_valueOf_Ljava_lang_String_;
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.Mode']/method[@name='values' and count(parameter)=0]"
-			[Register ("values", "()[Lbct/hwapi/CanSocket$Mode;", "")]
+			[Register ("values", "()[Ljalmetec/hwapi/CanSocket$Mode;", "")]
 			public static global::Jalmetec.Hwapi.CanSocket.Mode[] Values ()
 			{
 				if (id_values == IntPtr.Zero)
-					id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lbct/hwapi/CanSocket$Mode;");
+					id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Ljalmetec/hwapi/CanSocket$Mode;");
 				// Java's values() builds a new array on each call. It is converted here into a
 				// managed array of wrappers.
 				return (global::Jalmetec.Hwapi.CanSocket.Mode[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (global::Jalmetec.Hwapi.CanSocket.Mode));

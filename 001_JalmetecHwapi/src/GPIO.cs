@@ -23,7 +23,7 @@ namespace Jalmetec.Hwapi
 			public static global::Jalmetec.Hwapi.GPIO.GPIODirection Input {
 				get {
 					if (INPUT_jfieldId == IntPtr.Zero)
-						INPUT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "INPUT", "Lbct/hwapi/GPIO$GPIODirection;");
+						INPUT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "INPUT", "Ljalmetec/hwapi/GPIO$GPIODirection;");
 					// TransferLocalRef hands the returned local reference to the wrapper, so it is
 					// not deleted here.
 					return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.GPIO.GPIODirection> (JNIEnv.GetStaticObjectField (class_ref, INPUT_jfieldId), JniHandleOwnership.TransferLocalRef);
@@ -36,7 +36,7 @@ namespace Jalmetec.Hwapi
 			public static global::Jalmetec.Hwapi.GPIO.GPIODirection Output {
 				get {
 					if (OUTPUT_jfieldId == IntPtr.Zero)
-						OUTPUT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "OUTPUT", "Lbct/hwapi/GPIO$GPIODirection;");
+						OUTPUT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "OUTPUT", "Ljalmetec/hwapi/GPIO$GPIODirection;");
 					return global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.GPIO.GPIODirection> (JNIEnv.GetStaticObjectField (class_ref, OUTPUT_jfieldId), JniHandleOwnership.TransferLocalRef);
 				}
 			}
@@ -65,13 +65,13 @@ namespace Jalmetec.Hwapi
 			internal GPIODirection (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			static IntPtr id_valueOf_Ljava_lang_String_;
-			[Register ("valueOf", "(Ljava/lang/String;)Lbct/hwapi/GPIO$GPIODirection;", "")]
+			[Register ("valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/GPIO$GPIODirection;", "")]
 			public static unsafe global::Jalmetec.Hwapi.GPIO.GPIODirection ValueOf (string p0)
 			{
 				// Method and field IDs stay valid while the class is loaded, so each ID is looked
 				// up once. Zero means not yet resolved.
 				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lbct/hwapi/GPIO$GPIODirection;");
+					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/GPIO$GPIODirection;");
 				// The Java string is a local reference that must be released on every path.
 				// Without the finally block, a throwing valueOf would leak one local reference per
 				// call.
@@ -88,15 +88,23 @@ namespace Jalmetec.Hwapi
 			}
 
 			static IntPtr id_values;
-			[Register ("values", "()[Lbct/hwapi/GPIO$GPIODirection;", "")]
+			[Register ("values", "()[Ljalmetec/hwapi/GPIO$GPIODirection;", "")]
 			public static global::Jalmetec.Hwapi.GPIO.GPIODirection[] Values ()
 			{
 				if (id_values == IntPtr.Zero)
-					id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lbct/hwapi/GPIO$GPIODirection;");
+					id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Ljalmetec/hwapi/GPIO$GPIODirection;");
 				// The returned array reference is passed with TransferLocalRef, so GetArray copies
 				// the elements into a managed array and takes over releasing the reference.
 				return (global::Jalmetec.Hwapi.GPIO.GPIODirection[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (global::Jalmetec.Hwapi.GPIO.GPIODirection));
 			}
+		}
+
+		/// <summary>
+		/// Level of the gpio, as SetOutput takes it.
+		/// </summary>
+		public static class GPIOValue {
+			public const int Low = 0;
+			public const int High = 1;
 		}
 
 		/// <summary>
@@ -154,11 +162,11 @@ namespace Jalmetec.Hwapi
 			/// The third Register argument names the handler that Java uses to reach a managed
 			/// override of GetPhysicalGPIO.
 			/// </summary>
-			[Register ("getPhysicalGPIO", "(Lbct/hwapi/GPIODefinitions;)I", "GetGetPhysicalGPIO_Lbct_hwapi_GPIODefinitions_Handler")]
+			[Register ("getPhysicalGPIO", "(Ljalmetec/hwapi/GPIODefinitions;)I", "GetGetPhysicalGPIO_Lbct_hwapi_GPIODefinitions_Handler")]
 			public virtual unsafe int GetPhysicalGPIO (global::Jalmetec.Hwapi.GPIODefinitions p0)
 			{
 				if (id_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_ == IntPtr.Zero)
-					id_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_ = JNIEnv.GetMethodID (class_ref, "getPhysicalGPIO", "(Lbct/hwapi/GPIODefinitions;)I");
+					id_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_ = JNIEnv.GetMethodID (class_ref, "getPhysicalGPIO", "(Ljalmetec/hwapi/GPIODefinitions;)I");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
 				int __ret;
@@ -168,7 +176,7 @@ namespace Jalmetec.Hwapi
 				if (GetType () == ThresholdType)
 					__ret = JNIEnv.CallIntMethod (Handle, id_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPhysicalGPIO", "(Lbct/hwapi/GPIODefinitions;)I"), __args);
+					__ret = JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPhysicalGPIO", "(Ljalmetec/hwapi/GPIODefinitions;)I"), __args);
 				return __ret;
 			}
 		}
@@ -229,7 +237,7 @@ namespace Jalmetec.Hwapi
 		/// Opens the pin described by a definition object. A subclass is created through its own
 		/// Java type, as in the numeric constructor.
 		/// </summary>
-		[Register (".ctor", "(Lbct/hwapi/GPIODefinitions;)V", "")]
+		[Register (".ctor", "(Ljalmetec/hwapi/GPIODefinitions;)V", "")]
 		public unsafe GPIO (global::Jalmetec.Hwapi.GPIODefinitions p0)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
@@ -239,13 +247,13 @@ namespace Jalmetec.Hwapi
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			if (GetType () != typeof (GPIO)) {
-				SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Lbct/hwapi/GPIODefinitions;)V", __args), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "(Lbct/hwapi/GPIODefinitions;)V", __args);
+				SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Ljalmetec/hwapi/GPIODefinitions;)V", __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, "(Ljalmetec/hwapi/GPIODefinitions;)V", __args);
 				return;
 			}
 
 			if (id_ctor_Lbct_hwapi_GPIODefinitions_ == IntPtr.Zero)
-				id_ctor_Lbct_hwapi_GPIODefinitions_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lbct/hwapi/GPIODefinitions;)V");
+				id_ctor_Lbct_hwapi_GPIODefinitions_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/GPIODefinitions;)V");
 			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lbct_hwapi_GPIODefinitions_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lbct_hwapi_GPIODefinitions_, __args);
 		}
@@ -332,17 +340,17 @@ namespace Jalmetec.Hwapi
 		/// Initialises the pin with the given direction, forwarding the enum's Java reference
 		/// unchanged.
 		/// </summary>
-		[Register ("InitialiseGPIO", "(Lbct/hwapi/GPIO$GPIODirection;)V", "GetInitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_Handler")]
+		[Register ("InitialiseGPIO", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V", "GetInitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_Handler")]
 		public virtual unsafe void InitialiseGPIO (global::Jalmetec.Hwapi.GPIO.GPIODirection p0)
 		{
 			if (id_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_ == IntPtr.Zero)
-				id_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_ = JNIEnv.GetMethodID (class_ref, "InitialiseGPIO", "(Lbct/hwapi/GPIO$GPIODirection;)V");
+				id_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_ = JNIEnv.GetMethodID (class_ref, "InitialiseGPIO", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			if (GetType () == ThresholdType)
 				JNIEnv.CallVoidMethod (Handle, id_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_, __args);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "InitialiseGPIO", "(Lbct/hwapi/GPIO$GPIODirection;)V"), __args);
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "InitialiseGPIO", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V"), __args);
 		}
 
 		static Delegate cb_ReadInput;
@@ -390,17 +398,17 @@ namespace Jalmetec.Hwapi
 		}
 
 		static IntPtr id_SetDirection_Lbct_hwapi_GPIO_GPIODirection_;
-		[Register ("SetDirection", "(Lbct/hwapi/GPIO$GPIODirection;)V", "GetSetDirection_Lbct_hwapi_GPIO_GPIODirection_Handler")]
+		[Register ("SetDirection", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V", "GetSetDirection_Lbct_hwapi_GPIO_GPIODirection_Handler")]
 		public virtual unsafe void SetDirection (global::Jalmetec.Hwapi.GPIO.GPIODirection p0)
 		{
 			if (id_SetDirection_Lbct_hwapi_GPIO_GPIODirection_ == IntPtr.Zero)
-				id_SetDirection_Lbct_hwapi_GPIO_GPIODirection_ = JNIEnv.GetMethodID (class_ref, "SetDirection", "(Lbct/hwapi/GPIO$GPIODirection;)V");
+				id_SetDirection_Lbct_hwapi_GPIO_GPIODirection_ = JNIEnv.GetMethodID (class_ref, "SetDirection", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			if (GetType () == ThresholdType)
 				JNIEnv.CallVoidMethod (Handle, id_SetDirection_Lbct_hwapi_GPIO_GPIODirection_, __args);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetDirection", "(Lbct/hwapi/GPIO$GPIODirection;)V"), __args);
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetDirection", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V"), __args);
 		}
 
 		static Delegate cb_SetOutput_I;

@@ -39,7 +39,7 @@ namespace Jalmetec.Hwapi
     static GPIODefinitions GetField (ref IntPtr fieldId, string name)
     {
       if (fieldId == IntPtr.Zero)
-        fieldId = JNIEnv.GetStaticFieldID (class_ref, name, "Lbct/hwapi/GPIODefinitions;");
+        fieldId = JNIEnv.GetStaticFieldID (class_ref, name, "Ljalmetec/hwapi/GPIODefinitions;");
       // TransferLocalRef hands the JNI local reference to the wrapper, which releases it, so
       // repeated reads do not pile up local references.
       return Java.Lang.Object.GetObject<GPIODefinitions> (JNIEnv.GetStaticObjectField (class_ref, fieldId), JniHandleOwnership.TransferLocalRef);
@@ -140,11 +140,11 @@ namespace Jalmetec.Hwapi
     {
     }
 
-    [Register ("valueOf", "(Ljava/lang/String;)Lbct/hwapi/GPIODefinitions;", "")]
+    [Register ("valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/GPIODefinitions;", "")]
     public static unsafe GPIODefinitions ValueOf (string p0)
     {
       if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-        id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lbct/hwapi/GPIODefinitions;");
+        id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/GPIODefinitions;");
       // The name must match a constant exactly. An unknown name makes Java's valueOf throw, and
       // that surfaces here as an exception.
       IntPtr native_p0 = JNIEnv.NewString (p0);
@@ -159,11 +159,11 @@ namespace Jalmetec.Hwapi
       }
     }
 
-    [Register ("values", "()[Lbct/hwapi/GPIODefinitions;", "")]
+    [Register ("values", "()[Ljalmetec/hwapi/GPIODefinitions;", "")]
     public static GPIODefinitions[] Values ()
     {
       if (id_values == IntPtr.Zero)
-        id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lbct/hwapi/GPIODefinitions;");
+        id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Ljalmetec/hwapi/GPIODefinitions;");
       // Each call builds a new array from the Java result and releases the Java array's local
       // reference.
       return (GPIODefinitions[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (GPIODefinitions));

@@ -24,7 +24,7 @@ namespace Jalmetec.Hwapi
     public static HardwareConfiguration JalmetecTm1Hb5 {
       get {
         if (JALMETEC_TM1_HB5_jfieldId == IntPtr.Zero)
-          JALMETEC_TM1_HB5_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JALMETEC_TM1_HB5", "Lbct/hwapi/HardwareConfiguration;");
+          JALMETEC_TM1_HB5_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JALMETEC_TM1_HB5", "Ljalmetec/hwapi/HardwareConfiguration;");
         // Reads the constant again on each access. The local reference passes to the wrapper,
         // which releases it.
         return Java.Lang.Object.GetObject<HardwareConfiguration> (JNIEnv.GetStaticObjectField (class_ref, JALMETEC_TM1_HB5_jfieldId), JniHandleOwnership.TransferLocalRef);
@@ -35,7 +35,7 @@ namespace Jalmetec.Hwapi
     public static HardwareConfiguration JalmetecTm1Tv1 {
       get {
         if (JALMETEC_TM1_TV1_jfieldId == IntPtr.Zero)
-          JALMETEC_TM1_TV1_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JALMETEC_TM1_TV1", "Lbct/hwapi/HardwareConfiguration;");
+          JALMETEC_TM1_TV1_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "JALMETEC_TM1_TV1", "Ljalmetec/hwapi/HardwareConfiguration;");
         return Java.Lang.Object.GetObject<HardwareConfiguration> (JNIEnv.GetStaticObjectField (class_ref, JALMETEC_TM1_TV1_jfieldId), JniHandleOwnership.TransferLocalRef);
       }
     }
@@ -57,11 +57,11 @@ namespace Jalmetec.Hwapi
     {
     }
 
-    [Register ("valueOf", "(Ljava/lang/String;)Lbct/hwapi/HardwareConfiguration;", "")]
+    [Register ("valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/HardwareConfiguration;", "")]
     public static unsafe HardwareConfiguration ValueOf (string p0)
     {
       if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-        id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lbct/hwapi/HardwareConfiguration;");
+        id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/HardwareConfiguration;");
       // Only exact constant names resolve. Any other name throws from Java's valueOf.
       IntPtr native_p0 = JNIEnv.NewString (p0);
       try {
@@ -74,11 +74,11 @@ namespace Jalmetec.Hwapi
       }
     }
 
-    [Register ("values", "()[Lbct/hwapi/HardwareConfiguration;", "")]
+    [Register ("values", "()[Ljalmetec/hwapi/HardwareConfiguration;", "")]
     public static HardwareConfiguration[] Values ()
     {
       if (id_values == IntPtr.Zero)
-        id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lbct/hwapi/HardwareConfiguration;");
+        id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Ljalmetec/hwapi/HardwareConfiguration;");
       // Returns a fresh .NET array on every call, so changes to it do not affect later calls.
       return (HardwareConfiguration[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (HardwareConfiguration));
     }

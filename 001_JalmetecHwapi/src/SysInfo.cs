@@ -78,7 +78,7 @@ namespace Jalmetec.Hwapi
 			/// This is an inner-class constructor: the Java side takes the enclosing SysInfo as its
 			/// only argument, so a Version always needs an existing SysInfo.
 			/// </summary>
-			[global::Android.Runtime.Register (".ctor", "(Lbct/hwapi/SysInfo;)V", "")]
+			[global::Android.Runtime.Register (".ctor", "(Ljalmetec/hwapi/SysInfo;)V", "")]
 			public unsafe Version (SysInfo __self)
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
@@ -97,7 +97,7 @@ namespace Jalmetec.Hwapi
 				}
 
 				if (id_ctor_Lbct_hwapi_SysInfo_ == IntPtr.Zero)
-					id_ctor_Lbct_hwapi_SysInfo_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lbct/hwapi/SysInfo;)V");
+					id_ctor_Lbct_hwapi_SysInfo_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/SysInfo;)V");
 				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lbct_hwapi_SysInfo_, __args), JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lbct_hwapi_SysInfo_, __args);
 			}
@@ -162,17 +162,17 @@ namespace Jalmetec.Hwapi
 
 		static IntPtr id_getAPIVersionInfo;
 		public virtual SysInfo.Version APIVersionInfo {
-			[global::Android.Runtime.Register ("getAPIVersionInfo", "()Lbct/hwapi/SysInfo$Version;", "GetGetAPIVersionInfoHandler")]
+			[global::Android.Runtime.Register ("getAPIVersionInfo", "()Ljalmetec/hwapi/SysInfo$Version;", "GetGetAPIVersionInfoHandler")]
 			get {
 				if (id_getAPIVersionInfo == IntPtr.Zero)
-					id_getAPIVersionInfo = JNIEnv.GetMethodID (class_ref, "getAPIVersionInfo", "()Lbct/hwapi/SysInfo$Version;");
+					id_getAPIVersionInfo = JNIEnv.GetMethodID (class_ref, "getAPIVersionInfo", "()Ljalmetec/hwapi/SysInfo$Version;");
 
 				// As in the other virtual members, subclasses take the nonvirtual path so that the
 				// Java base method runs instead of re-entering the managed override.
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<SysInfo.Version> (JNIEnv.CallObjectMethod (Handle, id_getAPIVersionInfo), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<SysInfo.Version> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAPIVersionInfo", "()Lbct/hwapi/SysInfo$Version;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<SysInfo.Version> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAPIVersionInfo", "()Ljalmetec/hwapi/SysInfo$Version;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -184,19 +184,19 @@ namespace Jalmetec.Hwapi
 		/// </summary>
 		public static unsafe HardwareConfiguration HardwareConfiguration
 		{
-			[global::Android.Runtime.Register ("getHardwareConfiguration", "()Lbct/hwapi/HardwareConfiguration;", "GetGetHardwareConfigurationHandler")]
+			[global::Android.Runtime.Register ("getHardwareConfiguration", "()Ljalmetec/hwapi/HardwareConfiguration;", "GetGetHardwareConfigurationHandler")]
 			get
 			{
 				if (id_getHardwareConfiguration == IntPtr.Zero)
-					id_getHardwareConfiguration = JNIEnv.GetStaticMethodID (class_ref, "getHardwareConfiguration", "()Lbct/hwapi/HardwareConfiguration;");
+					id_getHardwareConfiguration = JNIEnv.GetStaticMethodID (class_ref, "getHardwareConfiguration", "()Ljalmetec/hwapi/HardwareConfiguration;");
 				return global::Java.Lang.Object.GetObject<HardwareConfiguration> (JNIEnv.CallStaticObjectMethod (class_ref, id_getHardwareConfiguration), JniHandleOwnership.TransferLocalRef);
 			}
 
-			[global::Android.Runtime.Register ("setHardwareConfiguration", "(Lbct/hwapi/HardwareConfiguration;)V", "GetSetHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_Handler")]
+			[global::Android.Runtime.Register ("setHardwareConfiguration", "(Ljalmetec/hwapi/HardwareConfiguration;)V", "GetSetHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_Handler")]
 			set
 			{
 				if (id_setHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_ == IntPtr.Zero)
-					id_setHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_ = JNIEnv.GetStaticMethodID (class_ref, "setHardwareConfiguration", "(Lbct/hwapi/HardwareConfiguration;)V");
+					id_setHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_ = JNIEnv.GetStaticMethodID (class_ref, "setHardwareConfiguration", "(Ljalmetec/hwapi/HardwareConfiguration;)V");
 				// One argument slot; it lives on the stack only for the duration of the call.
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (value);
@@ -220,15 +220,15 @@ namespace Jalmetec.Hwapi
 
 		static IntPtr id_getLibraryVersionInfo;
 		public virtual SysInfo.Version LibraryVersionInfo {
-			[global::Android.Runtime.Register ("getLibraryVersionInfo", "()Lbct/hwapi/SysInfo$Version;", "GetGetLibraryVersionInfoHandler")]
+			[global::Android.Runtime.Register ("getLibraryVersionInfo", "()Ljalmetec/hwapi/SysInfo$Version;", "GetGetLibraryVersionInfoHandler")]
 			get {
 				if (id_getLibraryVersionInfo == IntPtr.Zero)
-					id_getLibraryVersionInfo = JNIEnv.GetMethodID (class_ref, "getLibraryVersionInfo", "()Lbct/hwapi/SysInfo$Version;");
+					id_getLibraryVersionInfo = JNIEnv.GetMethodID (class_ref, "getLibraryVersionInfo", "()Ljalmetec/hwapi/SysInfo$Version;");
 
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<SysInfo.Version> (JNIEnv.CallObjectMethod (Handle, id_getLibraryVersionInfo), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<SysInfo.Version> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLibraryVersionInfo", "()Lbct/hwapi/SysInfo$Version;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<SysInfo.Version> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLibraryVersionInfo", "()Ljalmetec/hwapi/SysInfo$Version;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 	}

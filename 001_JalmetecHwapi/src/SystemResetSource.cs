@@ -18,7 +18,7 @@ namespace Jalmetec.Hwapi
 			get
 			{
 				if (SYSTEM_RESET_SOURCE_POR_jfieldId == IntPtr.Zero)
-					SYSTEM_RESET_SOURCE_POR_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SYSTEM_RESET_SOURCE_POR", "Lbct/hwapi/SystemResetSource;");
+					SYSTEM_RESET_SOURCE_POR_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SYSTEM_RESET_SOURCE_POR", "Ljalmetec/hwapi/SystemResetSource;");
 				return global::Java.Lang.Object.GetObject<SystemResetSource> (JNIEnv.GetStaticObjectField (class_ref, SYSTEM_RESET_SOURCE_POR_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -31,7 +31,7 @@ namespace Jalmetec.Hwapi
 			get
 			{
 				if (SYSTEM_RESET_SOURCE_UNKNOWN_jfieldId == IntPtr.Zero)
-					SYSTEM_RESET_SOURCE_UNKNOWN_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SYSTEM_RESET_SOURCE_UNKNOWN", "Lbct/hwapi/SystemResetSource;");
+					SYSTEM_RESET_SOURCE_UNKNOWN_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SYSTEM_RESET_SOURCE_UNKNOWN", "Ljalmetec/hwapi/SystemResetSource;");
 				return global::Java.Lang.Object.GetObject<SystemResetSource> (JNIEnv.GetStaticObjectField (class_ref, SYSTEM_RESET_SOURCE_UNKNOWN_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -44,7 +44,7 @@ namespace Jalmetec.Hwapi
 			get
 			{
 				if (SYSTEM_RESET_SOURCE_WD_jfieldId == IntPtr.Zero)
-					SYSTEM_RESET_SOURCE_WD_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SYSTEM_RESET_SOURCE_WD", "Lbct/hwapi/SystemResetSource;");
+					SYSTEM_RESET_SOURCE_WD_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SYSTEM_RESET_SOURCE_WD", "Ljalmetec/hwapi/SystemResetSource;");
 				return global::Java.Lang.Object.GetObject<SystemResetSource> (JNIEnv.GetStaticObjectField (class_ref, SYSTEM_RESET_SOURCE_WD_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -76,11 +76,11 @@ namespace Jalmetec.Hwapi
 		/// A Java enum's valueOf accepts only an exact constant name, such as
 		/// "SYSTEM_RESET_SOURCE_WD". Any other name, or null, makes Java throw.
 		/// </summary>
-		[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Lbct/hwapi/SystemResetSource;", "")]
+		[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/SystemResetSource;", "")]
 		public static unsafe SystemResetSource ValueOf (string p0)
 		{
 			if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-				id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lbct/hwapi/SystemResetSource;");
+				id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljalmetec/hwapi/SystemResetSource;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
 				JValue* __args = stackalloc JValue [1];
@@ -97,11 +97,11 @@ namespace Jalmetec.Hwapi
 		/// A Java enum's values() returns a new array in declaration order on each call, so
 		/// changing the returned array affects no other caller.
 		/// </summary>
-		[global::Android.Runtime.Register ("values", "()[Lbct/hwapi/SystemResetSource;", "")]
+		[global::Android.Runtime.Register ("values", "()[Ljalmetec/hwapi/SystemResetSource;", "")]
 		public static SystemResetSource[] Values ()
 		{
 			if (id_values == IntPtr.Zero)
-				id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lbct/hwapi/SystemResetSource;");
+				id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Ljalmetec/hwapi/SystemResetSource;");
 			return (SystemResetSource[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (SystemResetSource));
 		}
 	}

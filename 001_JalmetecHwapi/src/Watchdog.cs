@@ -86,10 +86,10 @@ namespace Jalmetec.Hwapi {
 		static IntPtr id_getLastResetSource;
 		public unsafe virtual Jalmetec.Hwapi.SystemResetSource LastResetSource {
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='Watchdog']/method[@name='getLastResetSource' and count(parameter)=0]"
-			[Register ("getLastResetSource", "()Lbct/hwapi/SystemResetSource;", "GetGetLastResetSourceHandler")]
+			[Register ("getLastResetSource", "()Ljalmetec/hwapi/SystemResetSource;", "GetGetLastResetSourceHandler")]
 			get {
 				if (id_getLastResetSource == IntPtr.Zero)
-					id_getLastResetSource = JNIEnv.GetMethodID (class_ref, "getLastResetSource", "()Lbct/hwapi/SystemResetSource;");
+					id_getLastResetSource = JNIEnv.GetMethodID (class_ref, "getLastResetSource", "()Ljalmetec/hwapi/SystemResetSource;");
 
 				// Exact type: a virtual call through the cached ID. Managed subclass: a nonvirtual
 				// call pinned to this Java class, so an override that calls base does not dispatch
@@ -97,7 +97,7 @@ namespace Jalmetec.Hwapi {
 				if (((object) this).GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<Jalmetec.Hwapi.SystemResetSource> (JNIEnv.CallObjectMethod  (Handle, id_getLastResetSource), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<Jalmetec.Hwapi.SystemResetSource> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLastResetSource", "()Lbct/hwapi/SystemResetSource;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Jalmetec.Hwapi.SystemResetSource> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLastResetSource", "()Ljalmetec/hwapi/SystemResetSource;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
