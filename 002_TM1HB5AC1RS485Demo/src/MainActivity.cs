@@ -9,6 +9,7 @@ using Android.Util;
 using Android.Views;
 using Android.Support.V7.App;
 using Android.Widget;
+using Android.OS;
 
 
 using Java.IO;
@@ -16,6 +17,43 @@ using Jalmetec.Hwapi;
 
 namespace TM1HB5_AC1_RS485Demo
 {
+    [Activity(Label = "TM1HB5-AC1-RS485Demo", MainLauncher = true, ScreenOrientation = ScreenOrientation.Landscape)]
+    public class MainActivity : AppCompatActivity
+    {
+        private RS485Comms Comms = new RS485Comms();
+        private TextView StatusText;
+        private Timer StatusTimer;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            Button StartButton = new Button(this) { Text = "Start" };
+            StartButton.Click += (sender, e) => Comms.StartComms();
+            Button StopButton = new Button(this) { Text = "Stop" };
+            StopButton.Click += (sender, e) => Comms.StopComms();
+            StatusText = new TextView(this);
+
+            LinearLayout Layout = new LinearLayout(this);
+            Layout.AddView(StartButton);
+            Layout.AddView(StopButton);
+            Layout.AddView(StatusText);
+            SetContentView(Layout);
+
+            ShowStatus();
+            // Refresh the run time and counters about once a second
+            StatusTimer = new Timer(state => RunOnUiThread(ShowStatus), null, 1000, 1000);
+        }
+
+        private void ShowStatus()
+        {
+            TimeSpan RunTime = Comms.getServiceRunTime();
+            StatusText.Text = "Run time: " + (int)RunTime.TotalHours + RunTime.ToString(@"\:mm\:ss")
+                + "\nSuccess: " + Comms.getRS485TransactionSuccessCounter()
+                + "\nErrors: " + Comms.getRS485TransactionErrorCounter();
+        }
+    }
+
 
     public class RS485Comms
     {
@@ -204,8 +242,9 @@ namespace TM1HB5_AC1_RS485Demo
 
         public TimeSpan getServiceRunTime()
         {
-            // Before the first start, ServiceStartTime is default(DateTime), so the span returned
-            // is the time since year 1.
+            // A service that has never started has run for no time at all.
+            if (ServiceStartTime == default(DateTime))
+                return TimeSpan.Zero;
             return (DateTime.Now - ServiceStartTime);
         }
 
