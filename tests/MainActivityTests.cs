@@ -29,7 +29,7 @@ namespace Tests
 				Assert.StartsWith ("Run time: 0:00:00", status.Text);
 
 				views.OfType<Button> ().Single (b => b.Text == "Start").PerformClick ();
-				Rs485Line.Assert (() => { activity.RunPosted (50); return ShownSuccesses (status) >= 5; }, "the shown success counter did not rise");
+				Rs485Line.WaitUntil (() => { activity.RunPosted (50); return ShownSuccesses (status) >= 5; }, "the shown success counter did not rise");
 
 				views.OfType<Button> ().Single (b => b.Text == "Stop").PerformClick ();
 				RunUiFor (activity, 1500);

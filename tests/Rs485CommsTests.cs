@@ -16,7 +16,7 @@ namespace Tests
 				var comms = new RS485Comms ();
 				comms.StartComms ();
 				try {
-					Rs485Line.Assert (() => until (comms), failure);
+					Rs485Line.WaitUntil (() => until (comms), failure);
 				} finally {
 					comms.StopComms ();
 				}

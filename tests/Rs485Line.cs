@@ -36,11 +36,11 @@ namespace Tests
 			Directory.CreateDirectory (Path.GetDirectoryName (link));
 			File.Delete (link);
 			var device = Process.Start ("python3", new[] { Path.Combine (RepositoryRoot (), "stubs", "rs485_device.py"), name });
-			Assert (() => new FileInfo (link).LinkTarget != null, "the device stand-in made no serial line");
+			WaitUntil (() => new FileInfo (link).LinkTarget != null, "the device stand-in made no serial line");
 			return new Stopper (device);
 		}
 
-		public static void Assert (Func<bool> condition, string failure, int seconds = 30)
+		public static void WaitUntil (Func<bool> condition, string failure, int seconds = 30)
 		{
 			var deadline = DateTime.UtcNow.AddSeconds (seconds);
 			while (!condition ()) {
