@@ -21,7 +21,9 @@ namespace Java.Lang
 
 		public IntPtr Handle => handle;
 
-		protected virtual IntPtr ThresholdClass => JNIEnv.FindClass ("java/lang/Object", ref java_class_handle);
+		static IntPtr class_ref => JNIEnv.FindClass ("java/lang/Object", ref java_class_handle);
+
+		protected virtual IntPtr ThresholdClass => class_ref;
 
 		protected virtual Type ThresholdType => typeof (Object);
 
@@ -55,7 +57,7 @@ namespace Java.Lang
 		public override unsafe string ToString ()
 		{
 			if (id_toString == IntPtr.Zero)
-				id_toString = JNIEnv.GetMethodID (JNIEnv.FindClass ("java/lang/Object", ref java_class_handle), "toString", "()Ljava/lang/String;");
+				id_toString = JNIEnv.GetMethodID (class_ref, "toString", "()Ljava/lang/String;");
 			return JNIEnv.GetString (JNIEnv.CallObjectMethod (handle, id_toString), JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -64,7 +66,7 @@ namespace Java.Lang
 			if (!(obj is IJavaObject other))
 				return false;
 			if (id_equals == IntPtr.Zero)
-				id_equals = JNIEnv.GetMethodID (JNIEnv.FindClass ("java/lang/Object", ref java_class_handle), "equals", "(Ljava/lang/Object;)Z");
+				id_equals = JNIEnv.GetMethodID (class_ref, "equals", "(Ljava/lang/Object;)Z");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (other);
 			return JNIEnv.CallBooleanMethod (handle, id_equals, __args);
@@ -73,7 +75,7 @@ namespace Java.Lang
 		public override int GetHashCode ()
 		{
 			if (id_hashCode == IntPtr.Zero)
-				id_hashCode = JNIEnv.GetMethodID (JNIEnv.FindClass ("java/lang/Object", ref java_class_handle), "hashCode", "()I");
+				id_hashCode = JNIEnv.GetMethodID (class_ref, "hashCode", "()I");
 			return JNIEnv.CallIntMethod (handle, id_hashCode);
 		}
 
