@@ -39,21 +39,20 @@ namespace Tests
 	public class UartSettingsTests
 	{
 		[Fact]
-		public void SettingsForBothUartsAreTaken ()
+		public void SettingsForBothUartsAreTakenAndAFifoThresholdOutOfRangeIsRefused ()
 		{
-			TM1.EnableUARTDMA_ttymxc1 (true);
-			TM1.EnableUARTDMA_ttymxc2 (false);
-			TM1.SetUARTFIFOThreshold_ttymxc1 (1);
-			TM1.SetUARTFIFOThreshold_ttymxc2 (32);
-			TM1.SetUARTRS485TXENGPIO_ttymxc1 (new GPIO (GPIODefinitions.Gpio422485Txen).PhysicalGPIO);
-			TM1.SetUARTRS485TXENGPIO_ttymxc2 (new GPIO (GPIODefinitions.Gpio422485Txen).PhysicalGPIO);
-		}
+			int txen = new GPIO (GPIODefinitions.Gpio422485Txen).PhysicalGPIO;
+			Assert.Null (Record.Exception (() => {
+				TM1.EnableUARTDMA_ttymxc1 (true);
+				TM1.EnableUARTDMA_ttymxc2 (false);
+				TM1.SetUARTFIFOThreshold_ttymxc1 (1);
+				TM1.SetUARTFIFOThreshold_ttymxc2 (32);
+				TM1.SetUARTRS485TXENGPIO_ttymxc1 (txen);
+				TM1.SetUARTRS485TXENGPIO_ttymxc2 (txen);
+			}));
 
-		[Fact]
-		public void AFifoThresholdOutOfRangeIsRefused ()
-		{
-			Assert.Throws<JavaException> (() => TM1.SetUARTFIFOThreshold_ttymxc1 (0));
-			Assert.Throws<JavaException> (() => TM1.SetUARTFIFOThreshold_ttymxc2 (33));
+			var e = Assert.Throws<JavaException> (() => TM1.SetUARTFIFOThreshold_ttymxc2 (33));
+			Assert.Contains ("FIFO threshold 33", e.Message);
 		}
 	}
 

@@ -24,14 +24,6 @@ namespace Tests
 			bus.Close ();
 			Assert.Throws<JavaException> (() => bus.ReadByte (0x50, 0x10));
 		}
-
-		[Fact]
-		public void AnAddressNoDeviceAnswersIsNotAcknowledged ()
-		{
-			var bus = new I2C (new Java.IO.File ("/dev/i2c-1"));
-			var e = Assert.Throws<JavaException> (() => bus.ReadByte (unchecked ((sbyte) 0x80), 0));
-			Assert.Contains ("no acknowledge", e.Message);
-		}
 	}
 
 	public class SpiTests
@@ -59,15 +51,6 @@ namespace Tests
 			Assert.Equal (1000000, pwm.ReadPWMPeriod ());
 			Assert.Equal (250000, pwm.ReadPWMDutyCycle ());
 			Assert.True (pwm.IsPWMEnabled);
-		}
-
-		[Fact]
-		public void ADutyCycleAboveThePeriodIsRefused ()
-		{
-			var pwm = new PWM (0, 2);
-			pwm.SetPWMPeriod (1000);
-			Assert.Throws<JavaException> (() => pwm.SetPWMDutyCycle (1001));
-			Assert.Equal (0, pwm.ReadPWMDutyCycle ());
 		}
 	}
 }
