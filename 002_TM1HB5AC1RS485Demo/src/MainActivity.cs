@@ -62,7 +62,7 @@ namespace TM1HB5_AC1_RS485Demo
 
         // Service thread and control flag.
         private Thread CommsThread = null;
-        private bool ThreadRun = false;
+        private volatile bool ThreadRun = false;
 
         private ulong SuccessCount = 0;
         private ulong ErrorCount = 0;
@@ -73,8 +73,8 @@ namespace TM1HB5_AC1_RS485Demo
 
         public void StartComms()
         {
-            SuccessCount = 0;
-            ErrorCount = 0;
+            Interlocked.Exchange(ref SuccessCount, 0);
+            Interlocked.Exchange(ref ErrorCount, 0);
 
             ThreadRun = true;
             // While the thread is running, a repeat call only resets the counters. The start time
@@ -210,7 +210,7 @@ namespace TM1HB5_AC1_RS485Demo
                     if (index == -1)
                     {
                         //Transmitted message not echoed
-                        ErrorCount++;
+                        Interlocked.Increment(ref ErrorCount);
                         // The reply check is skipped here, so a missing echo is counted as exactly
                         // one error.
                         continue;
@@ -225,11 +225,11 @@ namespace TM1HB5_AC1_RS485Demo
                 //Command string should be first now
                 if (ReceivedString.IndexOf("!0FSOLENOID") == 0)
                 {
-                    SuccessCount++;
+                    Interlocked.Increment(ref SuccessCount);
                 }
                 else
                 {
-                    ErrorCount++;
+                    Interlocked.Increment(ref ErrorCount);
                 }
 
             }
@@ -250,12 +250,12 @@ namespace TM1HB5_AC1_RS485Demo
 
         public UInt64 getRS485TransactionSuccessCounter()
         {
-            return SuccessCount;
+            return Interlocked.Read(ref SuccessCount);
         }
 
         public UInt64 getRS485TransactionErrorCounter()
         {
-            return ErrorCount;
+            return Interlocked.Read(ref ErrorCount);
         }
     }
 
