@@ -104,18 +104,18 @@ namespace Jalmetec.Hwapi
 
 			// The method ID is looked up once and kept in a static. Two threads racing here both
 			// store the same ID, so the race is harmless.
-			if (id_ctor_Lbct_hwapi_CanSocket_Mode_ == IntPtr.Zero)
-				id_ctor_Lbct_hwapi_CanSocket_Mode_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/CanSocket$Mode;)V");
+			if (id_ctor_Ljalmetec_hwapi_CanSocket_Mode_ == IntPtr.Zero)
+				id_ctor_Ljalmetec_hwapi_CanSocket_Mode_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/CanSocket$Mode;)V");
 			// SetHandle runs between the two steps so the wrapper is registered as the peer of the
 			// new Java object before the Java constructor body runs. Any callback from that
 			// constructor can then find this managed object.
 			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lbct_hwapi_CanSocket_Mode_, __args),
+					JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Mode_, __args),
 					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Lbct_hwapi_CanSocket_Mode_, __args);
+			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Mode_, __args);
 		}
 
-		static IntPtr id_ctor_Lbct_hwapi_CanSocket_Mode_;
+		static IntPtr id_ctor_Ljalmetec_hwapi_CanSocket_Mode_;
 
 		public unsafe bool LoopbackMode {
 			// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket']/method[@name='getLoopbackMode' and count(parameter)=0]"
@@ -169,16 +169,16 @@ namespace Jalmetec.Hwapi
 		[Register ("bind", "(Ljalmetec/hwapi/CanSocket$CanInterface;)V", "")]
 		public unsafe void Bind (global::Jalmetec.Hwapi.CanSocket.CanInterface p0)
 		{
-			if (id_bind_Lbct_hwapi_CanSocket_CanInterface_ == IntPtr.Zero)
-				id_bind_Lbct_hwapi_CanSocket_CanInterface_ = JNIEnv.GetMethodID (class_ref, "bind", "(Ljalmetec/hwapi/CanSocket$CanInterface;)V");
+			if (id_bind_Ljalmetec_hwapi_CanSocket_CanInterface_ == IntPtr.Zero)
+				id_bind_Ljalmetec_hwapi_CanSocket_CanInterface_ = JNIEnv.GetMethodID (class_ref, "bind", "(Ljalmetec/hwapi/CanSocket$CanInterface;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			// The interface object is passed through as given. Any check on it happens on the Java
 			// side.
-			JNIEnv.CallVoidMethod  (Handle, id_bind_Lbct_hwapi_CanSocket_CanInterface_, __args);
+			JNIEnv.CallVoidMethod  (Handle, id_bind_Ljalmetec_hwapi_CanSocket_CanInterface_, __args);
 		}
 
-		static IntPtr id_bind_Lbct_hwapi_CanSocket_CanInterface_;
+		static IntPtr id_bind_Ljalmetec_hwapi_CanSocket_CanInterface_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket']/method[@name='close' and count(parameter)=0]"
 		[Register ("close", "()V", "")]
@@ -233,16 +233,16 @@ namespace Jalmetec.Hwapi
 		[Register ("send", "(Ljalmetec/hwapi/CanSocket$CanFrame;)I", "")]
 		public unsafe int Send (global::Jalmetec.Hwapi.CanSocket.CanFrame p0)
 		{
-			if (id_send_Lbct_hwapi_CanSocket_CanFrame_ == IntPtr.Zero)
-				id_send_Lbct_hwapi_CanSocket_CanFrame_ = JNIEnv.GetMethodID (class_ref, "send", "(Ljalmetec/hwapi/CanSocket$CanFrame;)I");
+			if (id_send_Ljalmetec_hwapi_CanSocket_CanFrame_ == IntPtr.Zero)
+				id_send_Ljalmetec_hwapi_CanSocket_CanFrame_ = JNIEnv.GetMethodID (class_ref, "send", "(Ljalmetec/hwapi/CanSocket$CanFrame;)I");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			// The int result comes straight from the Java send method and is not interpreted here.
-			int __ret = JNIEnv.CallIntMethod  (Handle, id_send_Lbct_hwapi_CanSocket_CanFrame_, __args);
+			int __ret = JNIEnv.CallIntMethod  (Handle, id_send_Ljalmetec_hwapi_CanSocket_CanFrame_, __args);
 			return __ret;
 		}
 
-		static IntPtr id_send_Lbct_hwapi_CanSocket_CanFrame_;
+		static IntPtr id_send_Ljalmetec_hwapi_CanSocket_CanFrame_;
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanFrame']"
 		[global::Android.Runtime.Register ("jalmetec/hwapi/CanSocket$CanFrame", DoNotGenerateAcw=true)]
@@ -296,12 +296,12 @@ namespace Jalmetec.Hwapi
 						return;
 					}
 
-					if (id_ctor_Lbct_hwapi_CanSocket_CanInterface_Lbct_hwapi_CanSocket_CanId_arrayB == IntPtr.Zero)
-						id_ctor_Lbct_hwapi_CanSocket_CanInterface_Lbct_hwapi_CanSocket_CanId_arrayB = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/CanSocket$CanInterface;Ljalmetec/hwapi/CanSocket$CanId;[B)V");
+					if (id_ctor_Ljalmetec_hwapi_CanSocket_CanInterface_Ljalmetec_hwapi_CanSocket_CanId_arrayB == IntPtr.Zero)
+						id_ctor_Ljalmetec_hwapi_CanSocket_CanInterface_Ljalmetec_hwapi_CanSocket_CanId_arrayB = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/CanSocket$CanInterface;Ljalmetec/hwapi/CanSocket$CanId;[B)V");
 					SetHandle (
-							JNIEnv.StartCreateInstance (class_ref, id_ctor_Lbct_hwapi_CanSocket_CanInterface_Lbct_hwapi_CanSocket_CanId_arrayB, __args),
+							JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_CanInterface_Ljalmetec_hwapi_CanSocket_CanId_arrayB, __args),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Lbct_hwapi_CanSocket_CanInterface_Lbct_hwapi_CanSocket_CanId_arrayB, __args);
+					JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_CanInterface_Ljalmetec_hwapi_CanSocket_CanId_arrayB, __args);
 				} finally {
 					// After construction, the Java array's contents are copied back into p2, so
 					// changes the Java side made are visible to the caller. A null p2 skips both
@@ -313,7 +313,7 @@ namespace Jalmetec.Hwapi
 				}
 			}
 
-			static IntPtr id_ctor_Lbct_hwapi_CanSocket_CanInterface_Lbct_hwapi_CanSocket_CanId_arrayB;
+			static IntPtr id_ctor_Ljalmetec_hwapi_CanSocket_CanInterface_Ljalmetec_hwapi_CanSocket_CanId_arrayB;
 
 			public global::Jalmetec.Hwapi.CanSocket.CanId CanId {
 				// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanFrame']/method[@name='getCanId' and count(parameter)=0]"
@@ -701,12 +701,12 @@ namespace Jalmetec.Hwapi
 						return;
 					}
 
-					if (id_ctor_Lbct_hwapi_CanSocket_Ljava_lang_String_ == IntPtr.Zero)
-						id_ctor_Lbct_hwapi_CanSocket_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/CanSocket;Ljava/lang/String;)V");
+					if (id_ctor_Ljalmetec_hwapi_CanSocket_Ljava_lang_String_ == IntPtr.Zero)
+						id_ctor_Ljalmetec_hwapi_CanSocket_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/CanSocket;Ljava/lang/String;)V");
 					SetHandle (
-							JNIEnv.StartCreateInstance (class_ref, id_ctor_Lbct_hwapi_CanSocket_Ljava_lang_String_, __args),
+							JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Ljava_lang_String_, __args),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Lbct_hwapi_CanSocket_Ljava_lang_String_, __args);
+					JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Ljava_lang_String_, __args);
 				} finally {
 					// The name string is released on both the derived-type path and the normal
 					// path, since both return through this finally block.
@@ -714,7 +714,7 @@ namespace Jalmetec.Hwapi
 				}
 			}
 
-			static IntPtr id_ctor_Lbct_hwapi_CanSocket_Ljava_lang_String_;
+			static IntPtr id_ctor_Ljalmetec_hwapi_CanSocket_Ljava_lang_String_;
 
 			public string IfName {
 				// Metadata.xml XPath method reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.CanInterface']/method[@name='getIfName' and count(parameter)=0]"
@@ -746,15 +746,15 @@ namespace Jalmetec.Hwapi
 			{
 				// The socket is passed to Java on every call. The name is not cached on the
 				// managed side.
-				if (id_resolveIfName_Lbct_hwapi_CanSocket_ == IntPtr.Zero)
-					id_resolveIfName_Lbct_hwapi_CanSocket_ = JNIEnv.GetMethodID (class_ref, "resolveIfName", "(Ljalmetec/hwapi/CanSocket;)Ljava/lang/String;");
+				if (id_resolveIfName_Ljalmetec_hwapi_CanSocket_ == IntPtr.Zero)
+					id_resolveIfName_Ljalmetec_hwapi_CanSocket_ = JNIEnv.GetMethodID (class_ref, "resolveIfName", "(Ljalmetec/hwapi/CanSocket;)Ljava/lang/String;");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				string __ret = JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_resolveIfName_Lbct_hwapi_CanSocket_, __args), JniHandleOwnership.TransferLocalRef);
+				string __ret = JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_resolveIfName_Ljalmetec_hwapi_CanSocket_, __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
 
-			static IntPtr id_resolveIfName_Lbct_hwapi_CanSocket_;
+			static IntPtr id_resolveIfName_Ljalmetec_hwapi_CanSocket_;
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='jalmetec.hwapi']/class[@name='CanSocket.Mode']"

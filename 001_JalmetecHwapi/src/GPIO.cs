@@ -134,21 +134,21 @@ namespace Jalmetec.Hwapi
 			/// </summary>
 			protected GPIOLogicalToPhysical (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-			static Delegate cb_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_;
+			static Delegate cb_getPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_;
 			/// <summary>
 			/// The delegate is created once and held in a static field so it stays reachable while
 			/// Java keeps the native entry point. The CreateDelegate wrapper also marshals managed
 			/// exceptions back across the boundary.
 			/// </summary>
-			static Delegate GetGetPhysicalGPIO_Lbct_hwapi_GPIODefinitions_Handler ()
+			static Delegate GetGetPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_Handler ()
 			{
 				// A null field means the handler has not been built yet.
-				if (cb_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_ == null)
-					cb_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, int>) n_GetPhysicalGPIO_Lbct_hwapi_GPIODefinitions_);
-				return cb_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_;
+				if (cb_getPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_ == null)
+					cb_getPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, int>) n_GetPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_);
+				return cb_getPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_;
 			}
 
-			static int n_GetPhysicalGPIO_Lbct_hwapi_GPIODefinitions_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+			static int n_GetPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 			{
 				// Callback arguments belong to the calling JNI frame, so DoNotTransfer keeps the
 				// wrappers from deleting references they do not own.
@@ -157,16 +157,16 @@ namespace Jalmetec.Hwapi
 				return __this.GetPhysicalGPIO (p0);
 			}
 
-			static IntPtr id_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_;
+			static IntPtr id_getPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_;
 			/// <summary>
 			/// The third Register argument names the handler that Java uses to reach a managed
 			/// override of GetPhysicalGPIO.
 			/// </summary>
-			[Register ("getPhysicalGPIO", "(Ljalmetec/hwapi/GPIODefinitions;)I", "GetGetPhysicalGPIO_Lbct_hwapi_GPIODefinitions_Handler")]
+			[Register ("getPhysicalGPIO", "(Ljalmetec/hwapi/GPIODefinitions;)I", "GetGetPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_Handler")]
 			public virtual unsafe int GetPhysicalGPIO (global::Jalmetec.Hwapi.GPIODefinitions p0)
 			{
-				if (id_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_ == IntPtr.Zero)
-					id_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_ = JNIEnv.GetMethodID (class_ref, "getPhysicalGPIO", "(Ljalmetec/hwapi/GPIODefinitions;)I");
+				if (id_getPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_ == IntPtr.Zero)
+					id_getPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_ = JNIEnv.GetMethodID (class_ref, "getPhysicalGPIO", "(Ljalmetec/hwapi/GPIODefinitions;)I");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
 				int __ret;
@@ -174,7 +174,7 @@ namespace Jalmetec.Hwapi
 				// the Java implementation, because a virtual call would reach the registered
 				// callback and loop back into the managed override.
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallIntMethod (Handle, id_getPhysicalGPIO_Lbct_hwapi_GPIODefinitions_, __args);
+					__ret = JNIEnv.CallIntMethod (Handle, id_getPhysicalGPIO_Ljalmetec_hwapi_GPIODefinitions_, __args);
 				else
 					__ret = JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPhysicalGPIO", "(Ljalmetec/hwapi/GPIODefinitions;)I"), __args);
 				return __ret;
@@ -232,7 +232,7 @@ namespace Jalmetec.Hwapi
 			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_I, __args);
 		}
 
-		static IntPtr id_ctor_Lbct_hwapi_GPIODefinitions_;
+		static IntPtr id_ctor_Ljalmetec_hwapi_GPIODefinitions_;
 		/// <summary>
 		/// Opens the pin described by a definition object. A subclass is created through its own
 		/// Java type, as in the numeric constructor.
@@ -252,10 +252,10 @@ namespace Jalmetec.Hwapi
 				return;
 			}
 
-			if (id_ctor_Lbct_hwapi_GPIODefinitions_ == IntPtr.Zero)
-				id_ctor_Lbct_hwapi_GPIODefinitions_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/GPIODefinitions;)V");
-			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lbct_hwapi_GPIODefinitions_, __args), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lbct_hwapi_GPIODefinitions_, __args);
+			if (id_ctor_Ljalmetec_hwapi_GPIODefinitions_ == IntPtr.Zero)
+				id_ctor_Ljalmetec_hwapi_GPIODefinitions_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/GPIODefinitions;)V");
+			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljalmetec_hwapi_GPIODefinitions_, __args), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljalmetec_hwapi_GPIODefinitions_, __args);
 		}
 
 		static Delegate cb_getPhysicalGPIO;
@@ -320,35 +320,35 @@ namespace Jalmetec.Hwapi
 				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "CloseGPIO", "()V"));
 		}
 
-		static Delegate cb_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_;
-		static Delegate GetInitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_Handler ()
+		static Delegate cb_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_;
+		static Delegate GetInitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_Handler ()
 		{
-			if (cb_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_ == null)
-				cb_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_);
-			return cb_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_;
+			if (cb_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_ == null)
+				cb_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_);
+			return cb_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_;
 		}
 
-		static void n_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Jalmetec.Hwapi.GPIO __this = global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.GPIO> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Jalmetec.Hwapi.GPIO.GPIODirection p0 = global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.GPIO.GPIODirection> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.InitialiseGPIO (p0);
 		}
 
-		static IntPtr id_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_;
+		static IntPtr id_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_;
 		/// <summary>
 		/// Initialises the pin with the given direction, forwarding the enum's Java reference
 		/// unchanged.
 		/// </summary>
-		[Register ("InitialiseGPIO", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V", "GetInitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_Handler")]
+		[Register ("InitialiseGPIO", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V", "GetInitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_Handler")]
 		public virtual unsafe void InitialiseGPIO (global::Jalmetec.Hwapi.GPIO.GPIODirection p0)
 		{
-			if (id_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_ == IntPtr.Zero)
-				id_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_ = JNIEnv.GetMethodID (class_ref, "InitialiseGPIO", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V");
+			if (id_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_ == IntPtr.Zero)
+				id_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_ = JNIEnv.GetMethodID (class_ref, "InitialiseGPIO", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (Handle, id_InitialiseGPIO_Lbct_hwapi_GPIO_GPIODirection_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_InitialiseGPIO_Ljalmetec_hwapi_GPIO_GPIODirection_, __args);
 			else
 				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "InitialiseGPIO", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V"), __args);
 		}
@@ -382,31 +382,31 @@ namespace Jalmetec.Hwapi
 				return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "ReadInput", "()I"));
 		}
 
-		static Delegate cb_SetDirection_Lbct_hwapi_GPIO_GPIODirection_;
-		static Delegate GetSetDirection_Lbct_hwapi_GPIO_GPIODirection_Handler ()
+		static Delegate cb_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_;
+		static Delegate GetSetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_Handler ()
 		{
-			if (cb_SetDirection_Lbct_hwapi_GPIO_GPIODirection_ == null)
-				cb_SetDirection_Lbct_hwapi_GPIO_GPIODirection_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetDirection_Lbct_hwapi_GPIO_GPIODirection_);
-			return cb_SetDirection_Lbct_hwapi_GPIO_GPIODirection_;
+			if (cb_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_ == null)
+				cb_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_);
+			return cb_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_;
 		}
 
-		static void n_SetDirection_Lbct_hwapi_GPIO_GPIODirection_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Jalmetec.Hwapi.GPIO __this = global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.GPIO> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Jalmetec.Hwapi.GPIO.GPIODirection p0 = global::Java.Lang.Object.GetObject<global::Jalmetec.Hwapi.GPIO.GPIODirection> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetDirection (p0);
 		}
 
-		static IntPtr id_SetDirection_Lbct_hwapi_GPIO_GPIODirection_;
-		[Register ("SetDirection", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V", "GetSetDirection_Lbct_hwapi_GPIO_GPIODirection_Handler")]
+		static IntPtr id_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_;
+		[Register ("SetDirection", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V", "GetSetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_Handler")]
 		public virtual unsafe void SetDirection (global::Jalmetec.Hwapi.GPIO.GPIODirection p0)
 		{
-			if (id_SetDirection_Lbct_hwapi_GPIO_GPIODirection_ == IntPtr.Zero)
-				id_SetDirection_Lbct_hwapi_GPIO_GPIODirection_ = JNIEnv.GetMethodID (class_ref, "SetDirection", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V");
+			if (id_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_ == IntPtr.Zero)
+				id_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_ = JNIEnv.GetMethodID (class_ref, "SetDirection", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (Handle, id_SetDirection_Lbct_hwapi_GPIO_GPIODirection_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_SetDirection_Ljalmetec_hwapi_GPIO_GPIODirection_, __args);
 			else
 				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "SetDirection", "(Ljalmetec/hwapi/GPIO$GPIODirection;)V"), __args);
 		}

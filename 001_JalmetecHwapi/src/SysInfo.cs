@@ -73,7 +73,7 @@ namespace Jalmetec.Hwapi
 			/// </summary>
 			protected Version (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-			static IntPtr id_ctor_Lbct_hwapi_SysInfo_;
+			static IntPtr id_ctor_Ljalmetec_hwapi_SysInfo_;
 			/// <summary>
 			/// This is an inner-class constructor: the Java side takes the enclosing SysInfo as its
 			/// only argument, so a Version always needs an existing SysInfo.
@@ -96,10 +96,10 @@ namespace Jalmetec.Hwapi
 					return;
 				}
 
-				if (id_ctor_Lbct_hwapi_SysInfo_ == IntPtr.Zero)
-					id_ctor_Lbct_hwapi_SysInfo_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/SysInfo;)V");
-				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lbct_hwapi_SysInfo_, __args), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lbct_hwapi_SysInfo_, __args);
+				if (id_ctor_Ljalmetec_hwapi_SysInfo_ == IntPtr.Zero)
+					id_ctor_Ljalmetec_hwapi_SysInfo_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljalmetec/hwapi/SysInfo;)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljalmetec_hwapi_SysInfo_, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljalmetec_hwapi_SysInfo_, __args);
 			}
 		}
 
@@ -177,7 +177,7 @@ namespace Jalmetec.Hwapi
 		}
 
 		static IntPtr id_getHardwareConfiguration;
-		static IntPtr id_setHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_;
+		static IntPtr id_setHardwareConfiguration_Ljalmetec_hwapi_HardwareConfiguration_;
 		/// <summary>
 		/// Java static methods are not dispatched per instance, so, unlike the version getters,
 		/// neither accessor has a subclass branch. Every get calls Java again.
@@ -192,15 +192,15 @@ namespace Jalmetec.Hwapi
 				return global::Java.Lang.Object.GetObject<HardwareConfiguration> (JNIEnv.CallStaticObjectMethod (class_ref, id_getHardwareConfiguration), JniHandleOwnership.TransferLocalRef);
 			}
 
-			[global::Android.Runtime.Register ("setHardwareConfiguration", "(Ljalmetec/hwapi/HardwareConfiguration;)V", "GetSetHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_Handler")]
+			[global::Android.Runtime.Register ("setHardwareConfiguration", "(Ljalmetec/hwapi/HardwareConfiguration;)V", "GetSetHardwareConfiguration_Ljalmetec_hwapi_HardwareConfiguration_Handler")]
 			set
 			{
-				if (id_setHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_ == IntPtr.Zero)
-					id_setHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_ = JNIEnv.GetStaticMethodID (class_ref, "setHardwareConfiguration", "(Ljalmetec/hwapi/HardwareConfiguration;)V");
+				if (id_setHardwareConfiguration_Ljalmetec_hwapi_HardwareConfiguration_ == IntPtr.Zero)
+					id_setHardwareConfiguration_Ljalmetec_hwapi_HardwareConfiguration_ = JNIEnv.GetStaticMethodID (class_ref, "setHardwareConfiguration", "(Ljalmetec/hwapi/HardwareConfiguration;)V");
 				// One argument slot; it lives on the stack only for the duration of the call.
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (value);
-				JNIEnv.CallStaticVoidMethod (class_ref, id_setHardwareConfiguration_Lbct_hwapi_HardwareConfiguration_, __args);
+				JNIEnv.CallStaticVoidMethod (class_ref, id_setHardwareConfiguration_Ljalmetec_hwapi_HardwareConfiguration_, __args);
 			}
 		}
 
