@@ -86,7 +86,7 @@ namespace Jalmetec.Hwapi
 			// A nonzero handle means a Java object is already attached to this wrapper. Creating
 			// another here would leave one managed object tied to two Java objects, so
 			// construction stops.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			const string __id = "(Ljalmetec/hwapi/CanSocket$Mode;)V";
@@ -98,7 +98,7 @@ namespace Jalmetec.Hwapi
 				SetHandle (
 						JNIEnv.StartCreateInstance (GetType (), __id, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, __id, __args);
+				JNIEnv.FinishCreateInstance (Handle, __id, __args);
 				return;
 			}
 
@@ -112,7 +112,7 @@ namespace Jalmetec.Hwapi
 			SetHandle (
 					JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Mode_, __args),
 					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Mode_, __args);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Mode_, __args);
 		}
 
 		static IntPtr id_ctor_Ljalmetec_hwapi_CanSocket_Mode_;
@@ -276,7 +276,7 @@ namespace Jalmetec.Hwapi
 			{
 				// Same rule as the socket constructor: an attached Java object means there is
 				// nothing left to create.
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				// The Java array is a local reference built from p2. It stays alive until the
@@ -292,7 +292,7 @@ namespace Jalmetec.Hwapi
 						SetHandle (
 								JNIEnv.StartCreateInstance (GetType (), __id, __args),
 								JniHandleOwnership.TransferLocalRef);
-						JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, __id, __args);
+						JNIEnv.FinishCreateInstance (Handle, __id, __args);
 						return;
 					}
 
@@ -301,7 +301,7 @@ namespace Jalmetec.Hwapi
 					SetHandle (
 							JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_CanInterface_Ljalmetec_hwapi_CanSocket_CanId_arrayB, __args),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_CanInterface_Ljalmetec_hwapi_CanSocket_CanId_arrayB, __args);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_CanInterface_Ljalmetec_hwapi_CanSocket_CanId_arrayB, __args);
 				} finally {
 					// After construction, the Java array's contents are copied back into p2, so
 					// changes the Java side made are visible to the caller. A null p2 skips both
@@ -384,7 +384,7 @@ namespace Jalmetec.Hwapi
 			public unsafe CanId (int p0)
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				const string __id = "(I)V";
@@ -394,7 +394,7 @@ namespace Jalmetec.Hwapi
 					SetHandle (
 							JNIEnv.StartCreateInstance (GetType (), __id, __args),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, __id, __args);
+					JNIEnv.FinishCreateInstance (Handle, __id, __args);
 					return;
 				}
 
@@ -403,7 +403,7 @@ namespace Jalmetec.Hwapi
 				SetHandle (
 						JNIEnv.StartCreateInstance (class_ref, id_ctor_I, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_I, __args);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_I, __args);
 			}
 
 			static IntPtr id_ctor_I;
@@ -680,7 +680,7 @@ namespace Jalmetec.Hwapi
 			public unsafe CanInterface (global::Jalmetec.Hwapi.CanSocket p0, string p1)
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				// The Java string must outlive both creation steps, so it is released only in the
@@ -697,7 +697,7 @@ namespace Jalmetec.Hwapi
 						SetHandle (
 								JNIEnv.StartCreateInstance (GetType (), __id, __args),
 								JniHandleOwnership.TransferLocalRef);
-						JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, __id, __args);
+						JNIEnv.FinishCreateInstance (Handle, __id, __args);
 						return;
 					}
 
@@ -706,7 +706,7 @@ namespace Jalmetec.Hwapi
 					SetHandle (
 							JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Ljava_lang_String_, __args),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Ljava_lang_String_, __args);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljalmetec_hwapi_CanSocket_Ljava_lang_String_, __args);
 				} finally {
 					// The name string is released on both the derived-type path and the normal
 					// path, since both return through this finally block.

@@ -46,7 +46,7 @@ namespace Jalmetec.Hwapi
 
         static IntPtr id_ctor_Ljava_io_File_;
         [Register (".ctor", "(Ljava/io/File;)V", "")]
-        public unsafe I2C (global::Java.IO.File p0) : base ((IntPtr) 0, JniHandleOwnership.DoNotTransfer)
+        public unsafe I2C (global::Java.IO.File p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means the Java object already exists, for example when Java
             // constructed it and the runtime is activating the managed side. Creating a second

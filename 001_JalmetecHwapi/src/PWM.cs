@@ -42,7 +42,7 @@ namespace Jalmetec.Hwapi
 
         static IntPtr id_ctor_II;
         [Register (".ctor", "(II)V", "")]
-        public unsafe PWM (int p0, int p1) : base ((IntPtr) 0, JniHandleOwnership.DoNotTransfer)
+        public unsafe PWM (int p0, int p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // The handle is already set when the Java side created the object first, so no second
             // instance may be made.

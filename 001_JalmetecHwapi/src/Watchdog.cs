@@ -44,9 +44,9 @@ namespace Jalmetec.Hwapi {
 
 			// A managed subclass needs a Java peer of its own generated type, so that Java calls
 			// reach its overrides.
-			if (((object) this).GetType () != typeof (Watchdog)) {
+			if (GetType () != typeof (Watchdog)) {
 				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (((object) this).GetType (), "()V"),
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
 						JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				return;
@@ -94,7 +94,7 @@ namespace Jalmetec.Hwapi {
 				// Exact type: a virtual call through the cached ID. Managed subclass: a nonvirtual
 				// call pinned to this Java class, so an override that calls base does not dispatch
 				// back into itself. That branch looks up its method ID on every call.
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<Jalmetec.Hwapi.SystemResetSource> (JNIEnv.CallObjectMethod  (Handle, id_getLastResetSource), JniHandleOwnership.TransferLocalRef);
 				else
 					return global::Java.Lang.Object.GetObject<Jalmetec.Hwapi.SystemResetSource> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLastResetSource", "()Ljalmetec/hwapi/SystemResetSource;")), JniHandleOwnership.TransferLocalRef);
@@ -125,7 +125,7 @@ namespace Jalmetec.Hwapi {
 			if (id_DisableWatchdog == IntPtr.Zero)
 				id_DisableWatchdog = JNIEnv.GetMethodID (class_ref, "DisableWatchdog", "()V");
 
-			if (((object) this).GetType () == ThresholdType)
+			if (GetType () == ThresholdType)
 				JNIEnv.CallVoidMethod  (Handle, id_DisableWatchdog);
 			else
 				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "DisableWatchdog", "()V"));
@@ -160,7 +160,7 @@ namespace Jalmetec.Hwapi {
 			// is signed, so p0 spans -128 to 127.
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			if (((object) this).GetType () == ThresholdType)
+			if (GetType () == ThresholdType)
 				JNIEnv.CallVoidMethod (Handle, id_EnableWatchdog_B, __args);
 			else
 				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "EnableWatchdog", "(B)V"), __args);
@@ -190,7 +190,7 @@ namespace Jalmetec.Hwapi {
 			if (id_RefreshWatchdog == IntPtr.Zero)
 				id_RefreshWatchdog = JNIEnv.GetMethodID (class_ref, "RefreshWatchdog", "()V");
 
-			if (((object) this).GetType () == ThresholdType)
+			if (GetType () == ThresholdType)
 				JNIEnv.CallVoidMethod  (Handle, id_RefreshWatchdog);
 			else
 				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "RefreshWatchdog", "()V"));
