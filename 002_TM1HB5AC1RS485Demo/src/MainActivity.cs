@@ -283,16 +283,15 @@ namespace TM1HB5_AC1_RS485Demo
                 bufferedinputstream = new BufferedInputStream(InputStream);
 
                 // Calc the number of milliseconds to transmit one character
-                double TempCharTransmitPeriodmS = 1 + (double)(databits + stopbits);
+                CharTransmitPeriodmS = 1 + (databits + stopbits);
                 if (parity != 0)
                 {
                     // Add one for the parity bit
-                    TempCharTransmitPeriodmS++;
+                    CharTransmitPeriodmS++;
                 }
-                TempCharTransmitPeriodmS = (double)baudrate / TempCharTransmitPeriodmS;
-                TempCharTransmitPeriodmS /= 1000;
-                TempCharTransmitPeriodmS = 1 / TempCharTransmitPeriodmS;
-                CharTransmitPeriodmS = TempCharTransmitPeriodmS;
+                CharTransmitPeriodmS = baudrate / CharTransmitPeriodmS;
+                CharTransmitPeriodmS /= 1000;
+                CharTransmitPeriodmS = 1 / CharTransmitPeriodmS;
                 // Only this constructor takes the automatic direction flag. The other constructors
                 // leave AutoTXControl false, so Write drives the enable line by hand.
                 AutoTXControl = enablers485;
@@ -313,16 +312,15 @@ namespace TM1HB5_AC1_RS485Demo
                 bufferedinputstream = new BufferedInputStream(InputStream);
 
                 // Calc the number of milliseconds to transmit one character
-                double TempCharTransmitPeriodmS = 1 + (double)(databits + stopbits);
+                CharTransmitPeriodmS = 1 + (databits + stopbits);
                 if (parity != 0)
                 {
                     // Add one for the parity bit
-                    TempCharTransmitPeriodmS++;
+                    CharTransmitPeriodmS++;
                 }
-                TempCharTransmitPeriodmS = (double)baudrate / TempCharTransmitPeriodmS;
-                TempCharTransmitPeriodmS /= 1000;
-                TempCharTransmitPeriodmS = 1 / TempCharTransmitPeriodmS;
-                CharTransmitPeriodmS = TempCharTransmitPeriodmS;                
+                CharTransmitPeriodmS = baudrate / CharTransmitPeriodmS;
+                CharTransmitPeriodmS /= 1000;
+                CharTransmitPeriodmS = 1 / CharTransmitPeriodmS;
             }
             catch (Exception fullport)
             {
@@ -340,11 +338,10 @@ namespace TM1HB5_AC1_RS485Demo
                 bufferedinputstream = new BufferedInputStream(InputStream);
 
                 // Calc the number of milliseconds to transmit one character
-                double TempCharTransmitPeriodmS = 1 + (double)(databits + stopbits);    
-                TempCharTransmitPeriodmS = (double)baudrate / TempCharTransmitPeriodmS;
-                TempCharTransmitPeriodmS /= 1000;
-                TempCharTransmitPeriodmS = 1 / TempCharTransmitPeriodmS;
-                CharTransmitPeriodmS = TempCharTransmitPeriodmS;
+                CharTransmitPeriodmS = 1 + (databits + stopbits);    
+                CharTransmitPeriodmS = baudrate / CharTransmitPeriodmS;
+                CharTransmitPeriodmS /= 1000;
+                CharTransmitPeriodmS = 1 / CharTransmitPeriodmS;
             }
             catch (Exception fullport)
             {
